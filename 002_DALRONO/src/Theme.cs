@@ -31,7 +31,7 @@ namespace DALRONO
                 switch (commandtype)
                 {
                     case "erse":
-                        Ret.SetPixel(topointa(options).X, topoint(options).Y, Color.White);
+                        Ret.SetPixel(topointa(options).X, topointa(options).Y, Color.White);
                         break;
                     case "dot":
                         Point pos = topointa(options.Substring(0, options.IndexOf(' ')));
@@ -43,7 +43,7 @@ namespace DALRONO
                         Point start = topointa(options.Substring(0, options.IndexOf(' ')));
                         int est = options.Length - (1 + options.IndexOf(' '));
                         Pen rc = new Pen(fromhex(options.Substring(options.IndexOf(' ') + 1, est)));
-                        Size sc = (Size) topointa(options.Substring(est, options.IndexOf('}') - 1));
+                        Size sc = (Size) topointa(options.Substring(options.LastIndexOf(' ') + 1));
                         outpt.DrawRectangle(rc, new Rectangle(start, sc));
                         break;
                 }

@@ -22,7 +22,7 @@ public class QuicksilverNEXTTests
     }
 
     [Fact]
-    public void TrigonometryAt45And0()
+    public void TrigonometryInDegrees()
     {
         Assert.Equal(0.7071, Math.cos(45), 4);
         Assert.Equal(0.7071, Math.sin(45), 4);
@@ -32,6 +32,8 @@ public class QuicksilverNEXTTests
         Assert.Equal(1.4142, Math.csc(45), 4);
         Assert.Equal(1, Math.cos(0), 9);
         Assert.Equal(0, Math.sin(0), 9);
+        Assert.Equal(0, Math.cos(90), 9);
+        Assert.Equal(0.5, Math.sin(30), 9);
     }
 
     [Fact]

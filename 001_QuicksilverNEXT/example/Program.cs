@@ -10,7 +10,7 @@ if (args.Length < 2)
 }
 double theta = double.Parse(args[0]);
 Console.WriteLine("cos " + Math.cos(theta) + ", sin " + Math.sin(theta) + ", tan " + Math.tan(theta) + ", cot " + Math.cot(theta) + ", sec " + Math.sec(theta) + ", csc " + Math.csc(theta));
-Console.WriteLine(new triangle(1, theta / 45));
+Console.WriteLine(new triangle(1, Math.tan(theta)));
 Console.WriteLine("calpi(1, 30) = " + Math.calpi(1, 30) + ", PI/2 = " + Math.PI / 2);
 Console.WriteLine("abs: " + Math.abs(-5) + " " + Math.abs((Int16)(-7)) + " " + Math.abs(-9000000000L));
 

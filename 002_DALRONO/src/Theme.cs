@@ -12,7 +12,7 @@ namespace DALRONO
             // Each ':' ends one command, so an empty script draws nothing and returns a blank
             // bitmap.
             int commandn = numin(mcd,':');
-            Graphics outpt = Graphics.FromImage(Ret);
+            using Graphics outpt = Graphics.FromImage(Ret);
 
             int offset = 0;
 
@@ -45,6 +45,7 @@ namespace DALRONO
                         Pen rc = new Pen(fromhex(options.Substring(options.IndexOf(' ') + 1, est)));
                         Size sc = (Size) topointa(options.Substring(options.LastIndexOf(' ') + 1));
                         outpt.DrawRectangle(rc, new Rectangle(start, sc));
+                        rc.Dispose();
                         break;
                 }
             }

@@ -83,10 +83,10 @@ namespace QuicksilverNEXT
 
         private static triangle fromangle(double theta)
         {
-            // The legs are 1 and tan(theta), theta in degrees. Example: theta = 45 gives legs 1 and 1,
-            // so cos = 1 / √2 ≈ 0.707. theta = 0 makes factor infinite, so the second leg is 0.
-            double factor = 1 / System.Math.Tan(theta * PI / 180);
-            return new triangle(1, 1 / factor);
+            // The legs are 1 and tan(theta), theta in degrees. Example: theta = 45 gives legs 1
+            // and 1, so cos = 1 / √2 ≈ 0.707. theta = 0 gives a second leg of 0.
+            double factor = System.Math.Tan(theta * PI / 180);
+            return new triangle(1, factor);
         }
     }
 

@@ -5,7 +5,7 @@ using Math = QuicksilverNEXT.Math;
 
 if (args.Length < 2)
 {
-    Console.WriteLine("usage: dotnet run --project 001_QuicksilverNEXT/example -- <angle> <blocks>");
+    Console.WriteLine("usage: dotnet run --project QuicksilverNEXT/example -- <angle> <blocks>");
     return;
 }
 double theta = double.Parse(args[0]);

@@ -28,19 +28,19 @@ namespace QuicksilverNEXT
             }
         }
 
-        public static int abs(int par0)
+        public static int abs(int value)
         {
-            return par0 < 0 ? -par0 : par0;
+            return value < 0 ? -value : value;
         }
 
-        public static Int16 abs(Int16 par0)
+        public static Int16 abs(Int16 value)
         {
-            return (Int16)(par0 < 0 ? -par0 : par0);
+            return (Int16)(value < 0 ? -value : value);
         }
 
-        public static long abs(long par0)
+        public static long abs(long value)
         {
-            return par0 < 0 ? -par0 : par0;
+            return value < 0 ? -value : value;
         }
 
         public static double cos(double theta)
@@ -134,17 +134,17 @@ namespace QuicksilverNEXT
 
     class qlsfs
     {
-        public void format(Partition par0)
+        public void format(Partition partition)
         {
-            byte[] buffer = new byte[par0.BlockSize];
+            byte[] buffer = new byte[partition.BlockSize];
             for (int i = 0; i < buffer.Length; i++)
             {
                 buffer[i] = 0;
             }
             // Writes one block per call, from 0 to BlockCount - 1, all with the same zero buffer.
-            for (ulong num = 0uL; num < par0.BlockCount; num++)
+            for (ulong block = 0; block < partition.BlockCount; block++)
             {
-                par0.WriteBlock(num, 1u, buffer);
+                partition.WriteBlock(block, 1, buffer);
             }
         }
     }

@@ -41,11 +41,11 @@ namespace DALRONO
                         break;
                     case "rect":
                         Point start = topointa(options.Substring(0, options.IndexOf(' ')));
-                        int est = options.Length - (1 + options.IndexOf(' '));
-                        Pen rc = new Pen(fromhex(options.Substring(options.IndexOf(' ') + 1, est)));
-                        Size sc = (Size) topointa(options.Substring(options.LastIndexOf(' ') + 1));
-                        outpt.DrawRectangle(rc, new Rectangle(start, sc));
-                        rc.Dispose();
+                        int restLength = options.Length - (1 + options.IndexOf(' '));
+                        Pen pen = new Pen(fromhex(options.Substring(options.IndexOf(' ') + 1, restLength)));
+                        Size size = (Size) topointa(options.Substring(options.LastIndexOf(' ') + 1));
+                        outpt.DrawRectangle(pen, new Rectangle(start, size));
+                        pen.Dispose();
                         break;
                 }
             }

@@ -156,15 +156,13 @@ namespace DALRONO
             byte blue   = f4to8(symbol(hex[5]), symbol(hex[6]));
 
             // The three-component FromArgb makes the colour fully opaque.
-            Color Conv = Color.FromArgb(red, green, blue);
-
-            return Conv;
+            return Color.FromArgb(red, green, blue);
         }
 
         public byte f4to8(byte n1, byte n2)
         {
             // For example, 'F','F' gives 15*16+15 = 255.
-            return (byte)((byte)(n1 * 0x10) + (byte)n2);
+            return (byte)(n1 * 0x10 + n2);
         }
         public char debol(byte i)
         {
@@ -174,8 +172,7 @@ namespace DALRONO
         public string tohex(Color c)
         {
             char[] r = new char[6];
-            byte[] tmp = new byte[1];
-            tmp = f8to4(c.R);
+            byte[] tmp = f8to4(c.R);
             r[0] = debol(tmp[0]);
             r[1] = debol(tmp[1]);
 

@@ -85,8 +85,7 @@ namespace QuicksilverNEXT
         {
             // The legs are 1 and tan(theta), theta in degrees. Example: theta = 45 gives legs 1
             // and 1, so cos = 1 / √2 ≈ 0.707. theta = 0 gives a second leg of 0.
-            double factor = System.Math.Tan(theta * PI / 180);
-            return new triangle(1, factor);
+            return new triangle(1, System.Math.Tan(theta * PI / 180));
         }
     }
 
